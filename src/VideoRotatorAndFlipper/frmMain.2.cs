@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Excel;
 using VideoRotatorAndFlipper.Properties;
 using MediaSlider;
 using App.Localization;
@@ -179,7 +178,7 @@ namespace VideoRotatorAndFlipper
             OnRotateFlipButtonClick(tsbRot, null);
             // Rotation goes first, and its preview already reads CurrentFlipMode restored from
             // settings.
-            FlipMenuClick(tsbFlip, null);
+            OnFlipButtonClick(tsbFlip, null);
             //Set prevent sleep option
             downloadMenuItem.Checked = Settings.Default.PreventSleep;
             // Sleep prevention is applied at startup only when the saved option is on.
@@ -219,6 +218,7 @@ namespace VideoRotatorAndFlipper
 
             //Main controls and settings
             ApplyInitialState();
+            UpdateAppVersion();
 
             //Check for updates if set
             if (VideoRotatorAndFlipper.Properties.Settings.Default.CheckWeek)
@@ -243,6 +243,7 @@ namespace VideoRotatorAndFlipper
             Settings.Default.FlipMode = (int)CurrentFlipMode;
             Settings.Default.RotateMode = (int)CurrentRotationMode;
             Settings.Default.PreventSleep = downloadMenuItem.Checked;
+            SaveWindowState();
 
             // Persists the user-scoped settings so modes and options come back next session.
             Settings.Default.Save();

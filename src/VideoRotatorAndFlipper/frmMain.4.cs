@@ -627,6 +627,7 @@ namespace VideoRotatorAndFlipper
             }
             ToolStripMenuItem z = (ToolStripMenuItem)sender;
             z.Checked = true;
+            Properties.Settings.Default.WhenFinishedIndex = menuWhenFinished.DropDownItems.IndexOf(z);
         }
 
         void OnOptionsClick(object sender, EventArgs e)

@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
-using LumenWorks.Framework.IO.Csv;
 using VideoRotatorAndFlipper.Properties;
 using MediaSlider;
 using GlowButton;
@@ -126,7 +125,7 @@ namespace VideoRotatorAndFlipper
             // Clicking the buttons for the current modes again gives the new file the rotation and
             // flip chosen for the previous one, and re-highlights them after the reset above.
             OnRotateFlipButtonClick(rotbtn, null);
-            tsbFlip_Click(flipbtn, null);
+            OnFlipButtonClick(flipbtn, null);
             this.Invalidate();
 
             // Every open appends a batch row, and the path is not checked first, so opening the

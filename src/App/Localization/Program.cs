@@ -33,7 +33,7 @@ namespace App.Localization
             }
             else
             {
-                AppInfo.args = args;
+                AppInfo.Args = args;
 
                 SettingsLoader.LoadProfilesAndRun();
             }

@@ -1,0 +1,9 @@
+namespace VideoRotatorAndFlipper
+{
+    public class BatchResult
+    {
+        public bool HasError;
+        public string Msg = "";
+        public string Outfilepath = "";
+    }
+}

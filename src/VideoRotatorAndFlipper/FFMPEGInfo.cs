@@ -1,0 +1,12 @@
+namespace VideoRotatorAndFlipper
+{
+    public class FFMPEGInfo
+    {
+        public int DurationMsecs;
+        public string DurationStr = "";
+
+        public FFMPEGInfo(string filepath)
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace VideoRotatorAndFlipper
+{
+    public class NiceLine : Control
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace VideoRotatorAndFlipper
+{
+    internal static class ProcessControl
+    {
+        public static void SuspendProcess(int processId)
+        {
+        }
+
+        public static void ResumeProcess(int processId)
+        {
+        }
+    }
+}

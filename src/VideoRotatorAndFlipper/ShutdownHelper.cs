@@ -1,0 +1,17 @@
+namespace VideoRotatorAndFlipper
+{
+    internal static class ShutdownHelper
+    {
+        public static void Shutdown() { }
+        public static void Sleep() { }
+        public static void Hibernate() { }
+        public static void Logoff() { }
+        public static void Lock() { }
+        public static void Restart() { }
+    }
+
+    internal static class SleepPreventer
+    {
+        public static void PreventSleep() { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace VideoRotatorAndFlipper
+{
+    public class frmAdeia : CustomForm
+    {
+    }
+}

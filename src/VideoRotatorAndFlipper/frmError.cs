@@ -1,0 +1,7 @@
+namespace VideoRotatorAndFlipper
+{
+    public class frmError : CustomForm
+    {
+        public frmError(string title, string message) { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace VideoRotatorAndFlipper
+{
+    public class frmOptions : CustomForm
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace VideoRotatorAndFlipper
+{
+    public class frmVideoInfo : CustomForm
+    {
+        public frmVideoInfo(string filepath) { }
+    }
+}

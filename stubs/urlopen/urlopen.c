@@ -1,0 +1,59 @@
+/* Stand-in for the URL hand-off that Windows' shell gives Process.Start("scheme://..."):
+ * Mono 6.8 never reaches its xdg-open fallback (it stops after trying to run the URL as a
+ * program). Loaded with LD_PRELOAD, this makes that first try succeed: a path holding
+ * "scheme://" looks like an executable file, and executing it runs xdg-open (or $URL_OPENER)
+ * from PATH with the URL as its only argument. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <string.h>
+#include <stdlib.h>
+#include <stdio.h>
+#include <unistd.h>
+#include <errno.h>
+#include <sys/stat.h>
+
+static const char *url_in(const char *path) {
+    if (!path) return NULL;
+    const char *p = strstr(path, "://");
+    if (!p || p == path) return NULL;
+    const char *s = p;
+    while (s > path && s[-1] != '/') s--;
+    if (s == p) return NULL;
+    for (const char *c = s; c < p; c++)          /* scheme chars only */
+        if (!(('a' <= (*c|32) && (*c|32) <= 'z') || (*c >= '0' && *c <= '9') || *c=='+' || *c=='-' || *c=='.'))
+            return NULL;
+    return s;
+}
+
+int access(const char *path, int mode) {
+    static int (*real)(const char *, int);
+    if (!real) real = dlsym(RTLD_NEXT, "access");
+    if (url_in(path)) return 0;
+    return real(path, mode);
+}
+
+int stat(const char *restrict path, struct stat *restrict st) {
+    static int (*real)(const char *, struct stat *);
+    if (!real) real = dlsym(RTLD_NEXT, "stat");
+    if (url_in(path)) { memset(st, 0, sizeof *st); st->st_mode = S_IFREG | 0755; return 0; }
+    return real(path, st);
+}
+
+int execve(const char *path, char *const argv[], char *const envp[]) {
+    static int (*real)(const char *, char *const[], char *const[]);
+    if (!real) real = dlsym(RTLD_NEXT, "execve");
+    const char *url = url_in(path);
+    if (url) {
+        const char *opener = getenv("URL_OPENER"); if (!opener || !*opener) opener = "xdg-open";
+        char buf[4096]; const char *pth = getenv("PATH"); if (!pth) pth = "/usr/bin:/bin";
+        char *dup = strdup(pth), *save = NULL;
+        for (char *d = strtok_r(dup, ":", &save); d; d = strtok_r(NULL, ":", &save)) {
+            snprintf(buf, sizeof buf, "%s/%s", *d ? d : ".", opener);
+            if (strchr(opener, '/')) snprintf(buf, sizeof buf, "%s", opener);
+            char *nargv[] = { (char *)opener, (char *)url, NULL };
+            real(buf, nargv, envp);
+        }
+        errno = ENOENT; return -1;
+    }
+    return real(path, argv, envp);
+}
