@@ -56,6 +56,38 @@ namespace VideoRotatorAndFlipper.Tests
         }
 
         /// <summary>
+        /// Makes a short clip with ffmpeg (a test pattern, which no rotation or flip leaves
+        /// unchanged, and a tone) in the tests' folder.
+        /// </summary>
+        public static string MakeClip(string name, int seconds = 3, int width = 320, int height = 240)
+        {
+            Init();
+            string path = Path.Combine(Home, name);
+            if (!File.Exists(path))
+            {
+                Run("ffmpeg", "-hide_banner -loglevel error -y -f lavfi -i testsrc=duration=" + seconds + ":size=" + width + "x" + height +
+                    ":rate=25 -f lavfi -i sine=duration=" + seconds + " -c:v libx264 -pix_fmt yuv420p -c:a aac -shortest \"" + path + "\"");
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// Runs a command, waits for it and returns its standard output.
+        /// </summary>
+        public static string Run(string file, string args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(file, args);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            using (Process p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>
         /// Runs the built program as a user would, with the test's settings folder.
         /// </summary>
         public static Process RunProgram(string args)
