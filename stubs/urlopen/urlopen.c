@@ -2,7 +2,9 @@
  * Mono 6.8 never reaches its xdg-open fallback (it stops after trying to run the URL as a
  * program). Loaded with LD_PRELOAD, this makes that first try succeed: a path holding
  * "scheme://" looks like an executable file, and executing it runs xdg-open (or $URL_OPENER)
- * from PATH with the URL as its only argument. */
+ * from PATH with the URL as its only argument. A document (a readable regular file with no
+ * execute bit), which the shell opens with its program on Windows and Mono 6.8 refuses with
+ * "Access denied", is handed on the same way. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <string.h>
@@ -25,10 +27,17 @@ static const char *url_in(const char *path) {
     return s;
 }
 
+static int is_document(const char *path) {
+    static int (*real)(const char *, int);
+    if (!real) real = dlsym(RTLD_NEXT, "access");
+    struct stat st;
+    return path && stat(path, &st) == 0 && S_ISREG(st.st_mode) && !(st.st_mode & 0111) && real(path, R_OK) == 0;
+}
+
 int access(const char *path, int mode) {
     static int (*real)(const char *, int);
     if (!real) real = dlsym(RTLD_NEXT, "access");
-    if (url_in(path)) return 0;
+    if (url_in(path) || ((mode & X_OK) && is_document(path))) return 0;
     return real(path, mode);
 }
 
@@ -43,6 +52,7 @@ int execve(const char *path, char *const argv[], char *const envp[]) {
     static int (*real)(const char *, char *const[], char *const[]);
     if (!real) real = dlsym(RTLD_NEXT, "execve");
     const char *url = url_in(path);
+    if (!url && is_document(path)) url = path;
     if (url) {
         const char *opener = getenv("URL_OPENER"); if (!opener || !*opener) opener = "xdg-open";
         char buf[4096]; const char *pth = getenv("PATH"); if (!pth) pth = "/usr/bin:/bin";
