@@ -399,10 +399,6 @@ namespace VideoRotatorAndFlipper
 
             }
 
-            // The total is integer-divided by 100 before it is passed on. For example, 125000
-            // becomes 1250, and any remainder below 100 is dropped.
-            durationMsecsTotal /= 100;
-
             frmMain.Instance.ExecuteBatchJoins(jobs, durationMsecsTotal);
         }
 
