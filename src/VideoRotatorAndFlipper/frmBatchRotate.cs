@@ -1242,6 +1242,11 @@ namespace VideoRotatorAndFlipper
                 {
                     comboBox.SelectedIndex = 0;
                 }
+                else
+                {
+                    // Mono's combo cell opens its list at the first entry; show the cell's own.
+                    comboBox.SelectedValue = gridviewEntries.CurrentCell.Value;
+                }
 
 
                 // Committing on every index change makes CellValueChanged fire before the cell is
@@ -1254,6 +1259,9 @@ namespace VideoRotatorAndFlipper
         {
             gridviewEntries.NotifyCurrentCellDirty(true);
             bool valueComitted = gridviewEntries.EndEdit();
+            // Mono's combo cell commits the entry's text, not its value: the cell takes the value.
+            object selected = ((ComboBox)sender).SelectedValue;
+            if (selected is int) gridviewEntries.CurrentCell.Value = selected;
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)
