@@ -41,6 +41,7 @@ namespace VideoRotatorAndFlipper
             AcceptButton = CancelButton = btnClose;
             Controls.Add(txtInfo);
             Controls.Add(btnClose);
+            ActiveControl = btnClose;
         }
     }
 }
