@@ -307,8 +307,26 @@ namespace VideoRotatorAndFlipper
             }
         }
 
+        /// <summary>
+        /// Empties the queue and goes back to the no-file state of start-up.
+        /// </summary>
         private void ClearClicked(object sender, EventArgs e)
         {
+            MPlayerHelperOrig.btnStop_Click(null, null);
+            MPlayerHelperConv.btnStop_Click(null, null);
+            batchTable.Rows.Clear();
+            currentItemIndex = 0;
+            Filepath = string.Empty;
+            TimeWasSet = false;
+            originalPreview.Image = null;
+            convertedPreview.Image = null;
+            filePathLabel.Text = "";
+            timeInfoLabel.Text = "";
+            foreach (Control c in Controls)
+                c.Visible = c == rotateToolStrip || c == flipToolStrip;
+            foreach (ToolStripItem t in mainToolStrip.Items)
+                t.Enabled = t == tsbBatchRotate;
+            Invalidate();
         }
 
         private void PlayOriginalClicked(object sender, EventArgs e)
@@ -325,10 +343,32 @@ namespace VideoRotatorAndFlipper
 
         private void PreviousClicked(object sender, EventArgs e)
         {
+            if (currentItemIndex > 0) ShowQueueItem(currentItemIndex - 1);
         }
 
         private void NextClicked(object sender, EventArgs e)
         {
+            if (currentItemIndex < batchTable.Rows.Count - 1) ShowQueueItem(currentItemIndex + 1);
+        }
+
+        /// <summary>
+        /// Loads a queued video again with its own modes and times. OpenVideoFile queues every
+        /// file it opens, so the row it adds for this one is taken off again.
+        /// </summary>
+        private void ShowQueueItem(int index)
+        {
+            DataRow row = batchTable.Rows[index];
+            CurrentRotationMode = (RotationMode)row[(int)DataTableFld.RotationMode];
+            CurrentFlipMode = (FlipMode)row[(int)DataTableFld.FlipMode];
+            currentItemIndex = index;
+            OpenVideoFile(row[(int)DataTableFld.FileName].ToString());
+            batchTable.Rows.RemoveAt(batchTable.Rows.Count - 1);
+            currentItemIndex = index;
+            StartTime = (int)row[(int)DataTableFld.StartTime];
+            EndTime = (int)row[(int)DataTableFld.EndTime];
+            TimeWasSet = !(StartTime == 0 && EndTime == DurationMsecs);
+            tsbPrevious.Enabled = batchTable.Rows.Count > 1;
+            tsbNext.Enabled = batchTable.Rows.Count > 1;
         }
 
         private void ExitClicked(object sender, EventArgs e)

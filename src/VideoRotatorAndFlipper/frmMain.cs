@@ -144,6 +144,8 @@ namespace VideoRotatorAndFlipper
             dr["DurationStr"] = ffMpegInfo;
             dr["DurationMsecs"] = DurationMsecs;
             batchTable.Rows.Add(dr);
+            currentItemIndex = batchTable.Rows.Count - 1;
+            isPreviewEnabled = true;
 
             // Stepping between queued videos is enabled only once at least two rows exist.
             tsbPrevious.Enabled = (batchTable.Rows.Count > 1);

@@ -13,7 +13,9 @@ namespace VideoRotatorAndFlipper.Properties
             get { return defaultInstance; }
         }
 
+        // Kept as binary: the list's CR LF separators would not survive a plain XML value.
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.SettingsSerializeAs(global::System.Configuration.SettingsSerializeAs.Binary)]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string OpenRecent
         {
