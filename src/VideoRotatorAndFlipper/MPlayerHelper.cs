@@ -58,7 +58,8 @@ namespace VideoRotatorAndFlipper
             // Required because SendCommand writes every command through StandardInput.
             psMPlayer.StartInfo.RedirectStandardInput = true;
 
-            MPlayerArguments = "-vo directx:nooverlay ";
+            // -slave makes mplayer read the commands SendCommand writes to its standard input.
+            MPlayerArguments = "-slave -vo directx:nooverlay ";
             MPlayerArguments += "-ao directx ";
             MPlayerArguments += "-osdlevel 0 ";
 
@@ -129,7 +130,7 @@ namespace VideoRotatorAndFlipper
             TimeSpan span = new TimeSpan(0,0,0, msecs, 0);
             // A fixed English culture keeps "." as the decimal separator whatever the user's
             // locale.
-            string seconds = span.TotalSeconds.ToString("0.0", new CultureInfo("en-EN"));
+            string seconds = span.TotalSeconds.ToString("0.0", new CultureInfo("en-US"));
 
             // Seek type 2 jumps to an absolute time in seconds.
             bool success = SendCommand(pause + "seek " + seconds + " 2");

@@ -331,10 +331,31 @@ namespace VideoRotatorAndFlipper
 
         private void PlayOriginalClicked(object sender, EventArgs e)
         {
+            TogglePlayer(MPlayerHelperOrig, tsbPlayOriginal, "Stop original file");
         }
 
         private void PlayConvertedClicked(object sender, EventArgs e)
         {
+            TogglePlayer(MPlayerHelperConv, tsbPlayConverted, "Stop converted file");
+        }
+
+        /// <summary>
+        /// Starts a stopped player in its preview box; a playing or paused one is stopped, which
+        /// also resets its toolbar button.
+        /// </summary>
+        private void TogglePlayer(MPlayerHelper helper, ToolStripButton button, string stopText)
+        {
+            if (helper.PlayerState == MPlayerHelper.PlayerStateEnum.Stopped)
+            {
+                helper.btnPlay_Click(null, null);
+                button.Tag = "PLAYING";
+                button.Image = AppHelpers.Icons.stop;
+                button.Text = Translator.TranslateIt(stopText);
+            }
+            else
+            {
+                helper.btnStop_Click(null, null);
+            }
         }
 
         private void AddFilesClicked(object sender, EventArgs e)
