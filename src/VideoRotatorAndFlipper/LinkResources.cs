@@ -6,9 +6,12 @@ namespace VideoRotatorAndFlipper
     {
         public static string UpdateLink = "";
 
+        /// <summary>
+        /// Shows the message's text in the program's language.
+        /// </summary>
         public static void ShowMessage(Message message)
         {
-            AppInfo.ShowMessage(message.ToString());
+            AppInfo.ShowMessage(Translator.GetString(message.ToString()));
         }
     }
 }

@@ -496,12 +496,55 @@ namespace VideoRotatorAndFlipper
             psFFMpeg.WaitForExit();
         }
 
+        /// <summary>
+        /// An encoder that ends with an error (and was not stopped) leaves its last line as the
+        /// job's error.
+        /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                errstr += e.Error.Message + "\r\n";
+            else if (!ConversionStopped && psFFMpeg.ExitCode != 0)
+                errstr += lastOutputLine + "\r\n";
         }
 
+        /// <summary>
+        /// CompletedSecs counts tenths of a second of output; the bars count milliseconds, the
+        /// total bar on top of the jobs before this one.
+        /// </summary>
         private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            frmProgress frm = frmProgress.Instance;
+            if (frm == null) return;
+            int msecs = (int)e.UserState * 100;
+            frm.progressBar1.Value = Math.Min(frm.progressBar1.Maximum, msecs);
+            if (frm.pbarTotal.Visible)
+                frm.pbarTotal.Value = Math.Min(frm.pbarTotal.Maximum, frm.PreviousTotalProgress + frm.progressBar1.Value);
+            progressStatusLabel.Text = TimeUpDownControl.MsecsToString(frm.progressBar1.Value);
+        }
+
+        internal bool IsConverting
+        {
+            get { return ConversionStarted || ConversionPaused; }
+        }
+
+        /// <summary>
+        /// The progress window's Stop: ends the encoder (resumed first if it was paused) and
+        /// lets the convert loops return without going on.
+        /// </summary>
+        internal void StopConversion()
+        {
+            ConversionStopped = true;
+            if (psFFMpeg == null) return;
+            try
+            {
+                if (ConversionPaused) ProcessControl.ResumeProcess(psFFMpeg.Id);
+                ConversionPaused = false;
+                if (!psFFMpeg.HasExited) psFFMpeg.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
     }
 }

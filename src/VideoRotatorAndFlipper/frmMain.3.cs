@@ -387,7 +387,7 @@ namespace VideoRotatorAndFlipper
                         if (global::VideoRotatorAndFlipper.Properties.Settings.Default.CopyEXIF)
                         {
                             Process psRunningFile = new Process();
-                            psRunningFile.StartInfo.FileName = "\"" + Path.Combine(Application.StartupPath, @"tools\exiftool.exe") + "\""; //exe file of the process   
+                            psRunningFile.StartInfo.FileName = Path.Combine(Application.StartupPath, @"tools\exiftool.exe"); //exe file of the process   
                             psRunningFile.StartInfo.Arguments = "-tagsFromFile \"" + args.InputVideoFiles[0] + "\" \"" + FirstOutputFile + "\"";
                             psRunningFile.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; //hide the console.   
                             psRunningFile.StartInfo.UseShellExecute = true;

@@ -276,8 +276,8 @@ namespace VideoRotatorAndFlipper
                                 {
                                     Process psExiftool = new Process();
 
-                                    psExiftool.StartInfo.FileName = "\"" + Path.Combine(Application.StartupPath, "exiftool.exe") + "\"";
-                                    psExiftool.StartInfo.Arguments = "\"" + j.InputVideoFiles[0] + "\" \"" + FirstOutputFile + "\"";
+                                    psExiftool.StartInfo.FileName = Path.Combine(Application.StartupPath, @"tools\exiftool.exe");
+                                    psExiftool.StartInfo.Arguments = "-tagsFromFile \"" + j.InputVideoFiles[0] + "\" \"" + FirstOutputFile + "\"";
                                     psExiftool.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                                     psExiftool.StartInfo.UseShellExecute = true;
                                     psExiftool.Start();
@@ -552,8 +552,8 @@ namespace VideoRotatorAndFlipper
             psFFMpeg = new Process();
             // The 64-bit encoder is used only when the setting is exactly 1.
             if (Properties.Settings.Default.FFMPEG64Bit == 1)
-                psFFMpeg.StartInfo.FileName = "\"" + Path.Combine(Application.StartupPath, "ffmpeg64.exe") + "\"";
-            else psFFMpeg.StartInfo.FileName = "\"" + Path.Combine(Application.StartupPath, "ffmpeg.exe") + "\"";
+                psFFMpeg.StartInfo.FileName = Path.Combine(Application.StartupPath, "ffmpeg64.exe");
+            else psFFMpeg.StartInfo.FileName = Path.Combine(Application.StartupPath, "ffmpeg.exe");
             psFFMpeg.StartInfo.CreateNoWindow = true;
             psFFMpeg.StartInfo.UseShellExecute = false;
             // The data events fire only after asynchronous reading is started on the launched
@@ -586,10 +586,10 @@ namespace VideoRotatorAndFlipper
                 hasProgressLine = true;
                 try
                 {
-                    // extract time up to and including the '.'
+                    // extract time up to and including the '.' and the tenths digit after it
                     int a = ss.LastIndexOf("time=") + "time=".Length;
                     int b = ss.IndexOf(".", a);
-                    string s = ss.Substring(a, b - a + 1);
+                    string s = ss.Substring(a, b - a + 2);
 
                     // Fixed offsets expect HH:MM:SS, so 00:01:23 gives 83 s. Any parse failure is
                     // swallowed, and that line reports no progress.

@@ -177,6 +177,22 @@ namespace VideoRotatorAndFlipper.Properties
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string OutputFolder
+        {
+            get { return ((string)(this["OutputFolder"])); }
+            set { this["OutputFolder"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string OFFormatName
+        {
+            get { return ((string)(this["OFFormatName"])); }
+            set { this["OFFormatName"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string OFAdditionalParameters
         {
             get { return ((string)(this["OFAdditionalParameters"])); }
@@ -184,7 +200,7 @@ namespace VideoRotatorAndFlipper.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute(" -pass 1 -an -f null -")]
         public string OF1stPassParameters
         {
             get { return ((string)(this["OF1stPassParameters"])); }
@@ -192,7 +208,7 @@ namespace VideoRotatorAndFlipper.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute(" -pass 2")]
         public string OF2ndPassParameters
         {
             get { return ((string)(this["OF2ndPassParameters"])); }
