@@ -358,8 +358,23 @@ namespace VideoRotatorAndFlipper
             }
         }
 
+        /// <summary>
+        /// The cut: frmVideoTime sets the start and end that Convert and the players use, and
+        /// the current queue row keeps them.
+        /// </summary>
         private void AddFilesClicked(object sender, EventArgs e)
         {
+            if (Filepath == string.Empty) return;
+            frmVideoTime frm = new frmVideoTime(Filepath, StartTime, EndTime, DurationMsecs);
+            if (frm.ShowDialog(this) != DialogResult.OK) return;
+            StartTime = frm.tbStartTime.Value;
+            EndTime = frm.tbEndTime.Value;
+            TimeWasSet = true;
+            batchTable.Rows[currentItemIndex][(int)DataTableFld.StartTime] = StartTime;
+            batchTable.Rows[currentItemIndex][(int)DataTableFld.EndTime] = EndTime;
+            timeInfoLabel.Text = Translator.GetString("MainForm_StatusBarAudioLabel") + "     " + TimeUpDownControl.MsecsToString(StartTime) + " - " +
+                Translator.GetString("MainForm_StatusBarVideoLabel") + "     " + TimeUpDownControl.MsecsToString(EndTime) + " - " +
+                Translator.GetString("MainForm_StatusBarDurationLabel") + "     " + TimeUpDownControl.MsecsToString(EndTime - StartTime);
         }
 
         private void PreviousClicked(object sender, EventArgs e)

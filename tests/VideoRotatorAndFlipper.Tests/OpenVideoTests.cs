@@ -18,7 +18,9 @@ namespace VideoRotatorAndFlipper.Tests
 
         internal static void Call(object o, string name, params object[] args)
         {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+            MethodInfo method = Array.Find(o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+                m => m.Name == name && m.GetParameters().Length == args.Length);
+            method.Invoke(o, args);
         }
 
         internal static frmMain StartWith(string path, bool savedModes = false)

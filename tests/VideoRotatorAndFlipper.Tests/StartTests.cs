@@ -10,7 +10,7 @@ namespace VideoRotatorAndFlipper.Tests
         [Fact]
         public void StartShowsTrialTitleAndPromptAndSavesSettingsOnClose()
         {
-            frmMain form = TestApp.ShowMain();
+            frmMain form = OpenVideoTests.StartWith(null);
             try
             {
                 Assert.Equal(AppInfo.AppName + " - TRIAL VERSION", form.Text);
