@@ -36,8 +36,9 @@ namespace VideoRotatorAndFlipper
             JoinArgs ja = new JoinArgs();
             ja.InputVideoFiles.Add(filepath);
 
+            // A missing file is left to the encoder, which reports it for this job.
             FFMPEGInfo info = new FFMPEGInfo(filepath);
-            if (info.Streams.Count == 0)
+            if (info.Streams.Count == 0 && File.Exists(filepath))
             {
                 ja.JoinFile = "NoStreams";
                 return ja;

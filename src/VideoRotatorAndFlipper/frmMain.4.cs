@@ -25,7 +25,6 @@ namespace VideoRotatorAndFlipper
                 JoinArgs j = null;
                 string output = "";
 
-                lstBatchResult.Clear();
                 if (ConversionStarted)
                 {
                     //conversion started - so pause conversion
@@ -62,6 +61,7 @@ namespace VideoRotatorAndFlipper
                 else
                 {
                     //start conversion
+                    lstBatchResult.Clear();
                     ConversionStopped = false;
                     ConversionStarted = true;
                     conversionTimer.Enabled = true;
