@@ -13,6 +13,20 @@ namespace VideoRotatorAndFlipper.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting still at its default (or never read) as an empty value, which a
+        /// string setting (ProductServer, Language) reads back as ""; setting each to its own
+        /// value makes it written as it is.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         // Kept as binary: the list's CR LF separators would not survive a plain XML value.
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.SettingsSerializeAs(global::System.Configuration.SettingsSerializeAs.Binary)]
