@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -26,15 +27,26 @@ namespace VideoRotatorAndFlipper
         public static void ReadRawText()
         {
             string path = Path.Combine(Application.StartupPath, "AppInfo.txt");
-            foreach (string line in File.ReadAllLines(path))
+            foreach (KeyValuePair<string, string> pair in ReadKeyValues(File.ReadAllLines(path)))
+            {
+                if (pair.Key == "AppName") AppName = ApplicationTitle = pair.Value;
+                else if (pair.Key == "ContactEmail") ContactEmail = pair.Value;
+            }
+        }
+
+        /// <summary>
+        /// The values of "key=value" lines (AppInfo.txt, the product server's version file).
+        /// </summary>
+        public static Dictionary<string, string> ReadKeyValues(string[] lines)
+        {
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            foreach (string line in lines)
             {
                 int eq = line.IndexOf('=');
                 if (eq <= 0) continue;
-                string key = line.Substring(0, eq).Trim();
-                string value = line.Substring(eq + 1).Trim();
-                if (key == "AppName") AppName = ApplicationTitle = value;
-                else if (key == "ContactEmail") ContactEmail = value;
+                values[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
             }
+            return values;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace VideoRotatorAndFlipper
@@ -11,6 +12,20 @@ namespace VideoRotatorAndFlipper
         {
             AutoScaleMode = AutoScaleMode.Font;
             StartPosition = FormStartPosition.CenterParent;
+        }
+
+        /// <summary>
+        /// Makes the form a fixed dialog of the given client size, holding the given controls.
+        /// </summary>
+        protected void SetupDialog(string title, int width, int height, params Control[] controls)
+        {
+            Text = title;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            ClientSize = new Size(width, height);
+            Controls.AddRange(controls);
         }
     }
 }

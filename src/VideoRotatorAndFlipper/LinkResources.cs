@@ -4,7 +4,16 @@ namespace VideoRotatorAndFlipper
 
     internal static class LinkResources
     {
-        public static string UpdateLink = "";
+        /// <summary>
+        /// The maker's site (the start-up's support page is on it) and this program's page there.
+        /// </summary>
+        public static string SiteLink = "http://software.belbenex-software.com/";
+        public static string ProductLink = SiteLink + "video-rotator-and-flipper/";
+
+        /// <summary>
+        /// The page that sells the licence: the Register menu's Buy item and frmPurchase open it.
+        /// </summary>
+        public static string UpdateLink = ProductLink + "buy/";
 
         /// <summary>
         /// Shows the message's text in the program's language.

@@ -414,10 +414,12 @@ namespace VideoRotatorAndFlipper
 
         private void HelpContentsClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink + "help/");
         }
 
         private void CheckUpdatesClicked(object sender, EventArgs e)
         {
+            UpdateHelper.CheckNow(true);
         }
 
         private void CopyExifClicked(object sender, EventArgs e)
@@ -441,30 +443,45 @@ namespace VideoRotatorAndFlipper
 
         private void OpenDonateClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink + "donate/");
         }
 
         private void OpenWebsiteClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink);
         }
 
         private void ShowAboutDialog(object sender, EventArgs e)
         {
+            using (frmAbout about = new frmAbout())
+            {
+                about.ShowDialog(this);
+            }
         }
 
         private void SendFeedbackClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink + "feedback/");
         }
 
         private void OpenForumClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.SiteLink + "forum/");
         }
 
         private void OpenSupportClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.SiteLink + "support/");
         }
 
         private void OpenPurchaseClicked(object sender, EventArgs e)
         {
+            using (frmPurchase purchase = new frmPurchase())
+            {
+                purchase.ShowDialog(this);
+            }
+            // "I have a licence key" in the dialog offers the Register menu's licence item.
+            batchStopMenuItem.Visible = frmPurchase.RenMove;
         }
 
         private void tsm64BitToolStripMenuItem_Click(object sender, EventArgs e)

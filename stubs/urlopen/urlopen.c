@@ -1,8 +1,9 @@
 /* Stand-in for the URL hand-off that Windows' shell gives Process.Start("scheme://..."):
  * Mono 6.8 never reaches its xdg-open fallback (it stops after trying to run the URL as a
  * program). Loaded with LD_PRELOAD, this makes that first try succeed: a path holding
- * "scheme://" looks like an executable file, and executing it runs xdg-open (or $URL_OPENER)
- * from PATH with the URL as its only argument. */
+ * "scheme://", or whose last part starts with "mailto:" (Mono looks for it on PATH), looks like
+ * an executable file, and executing it runs xdg-open (or $URL_OPENER) from PATH with the URL
+ * as its only argument. A mailto: address with a "/" in it is not recognised. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <string.h>
@@ -14,6 +15,9 @@
 
 static const char *url_in(const char *path) {
     if (!path) return NULL;
+    const char *base = strrchr(path, '/');
+    base = base ? base + 1 : path;
+    if (strncmp(base, "mailto:", 7) == 0) return base;
     const char *p = strstr(path, "://");
     if (!p || p == path) return NULL;
     const char *s = p;

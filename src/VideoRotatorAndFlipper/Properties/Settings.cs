@@ -101,6 +101,25 @@ namespace VideoRotatorAndFlipper.Properties
             set { this["Price"] = value; }
         }
 
+        /// <summary>
+        /// The product's server, asked for the latest version (and price) and for licence keys.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8750/")]
+        public string ProductServer
+        {
+            get { return ((string)(this["ProductServer"])); }
+            set { this["ProductServer"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0001-01-01")]
+        public global::System.DateTime LastUpdateCheck
+        {
+            get { return ((global::System.DateTime)(this["LastUpdateCheck"])); }
+            set { this["LastUpdateCheck"] = value; }
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int FFMPEG64Bit
