@@ -24,8 +24,46 @@ namespace VideoRotatorAndFlipper
         }
     }
 
+    /// <summary>
+    /// Keeps the system awake while the program runs. On Windows it is the thread's execution
+    /// state; elsewhere a systemd-inhibit sleep lock held by a command that lasts as long as this
+    /// process.
+    /// </summary>
     internal static class SleepPreventer
     {
-        public static void PreventSleep() { }
+        private const uint ES_CONTINUOUS = 0x80000000;
+        private const uint ES_SYSTEM_REQUIRED = 0x00000001;
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+        private static extern uint SetThreadExecutionState(uint esFlags);
+
+        private static System.Diagnostics.Process inhibitor;
+
+        public static void PreventSleep()
+        {
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
+            {
+                SetThreadExecutionState(ES_CONTINUOUS | ES_SYSTEM_REQUIRED);
+            }
+            else if (inhibitor == null || inhibitor.HasExited)
+            {
+                int pid = System.Diagnostics.Process.GetCurrentProcess().Id;
+                inhibitor = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("systemd-inhibit",
+                    "--what=sleep:idle --who=\"" + AppInfo.AppName + "\" --why=\"Prevent Sleep\" --mode=block tail --pid=" + pid + " -f /dev/null")
+                    { UseShellExecute = false });
+            }
+        }
+
+        public static void AllowSleep()
+        {
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
+            {
+                SetThreadExecutionState(ES_CONTINUOUS);
+            }
+            else if (inhibitor != null && !inhibitor.HasExited)
+            {
+                inhibitor.Kill();
+            }
+        }
     }
 }

@@ -437,8 +437,18 @@ namespace VideoRotatorAndFlipper
             Settings.Default.KeepLastModDate = forumMenuItem.Checked;
         }
 
+        /// <summary>
+        /// Prevent Sleep: the item has no CheckOnClick, so the click turns it over here and asks
+        /// the system to stay awake, or lets it sleep again.
+        /// </summary>
         private void DownloadClicked(object sender, EventArgs e)
         {
+            downloadMenuItem.Checked = !downloadMenuItem.Checked;
+            Settings.Default.PreventSleep = downloadMenuItem.Checked;
+            if (downloadMenuItem.Checked)
+                SleepPreventer.PreventSleep();
+            else
+                SleepPreventer.AllowSleep();
         }
 
         private void OpenDonateClicked(object sender, EventArgs e)
@@ -484,12 +494,34 @@ namespace VideoRotatorAndFlipper
             batchStopMenuItem.Visible = frmPurchase.RenMove;
         }
 
-        private void tsm64BitToolStripMenuItem_Click(object sender, EventArgs e)
+        /// <summary>
+        /// The FFMPEG choice. Start-up calls these with no sender for the saved choice, and for
+        /// the automatic one (0) with the platform's pick; only a pick made in the Options dialog
+        /// (its button as sender) is saved, so a saved automatic choice stays automatic.
+        /// </summary>
+        internal void tsm64BitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (sender != null)
+                Settings.Default.FFMPEG64Bit = 1;
         }
 
-        private void tsm32BitToolStripMenuItem_Click(object sender, EventArgs e)
+        internal void tsm32BitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (sender != null)
+                Settings.Default.FFMPEG64Bit = 2;
+        }
+
+        /// <summary>
+        /// The check items of the Options menu (and Check for Updates Weekly), which the Options
+        /// dialog shows and turns over through their own clicks.
+        /// </summary>
+        internal ToolStripMenuItem[] OptionMenuItems
+        {
+            get
+            {
+                return new ToolStripMenuItem[] { menuCopyExif, menuKeepCreationDate, forumMenuItem, donateHelpMenuItem,
+                    helpAboutMenuItem, downloadMenuItem, menuCheckWeekly };
+            }
         }
 
         private void OnDragEnter(object sender, DragEventArgs e)
