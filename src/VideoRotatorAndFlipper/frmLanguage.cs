@@ -39,9 +39,6 @@ namespace VideoRotatorAndFlipper
         public static void SetLanguage()
         {
             string code = LangCodes.Contains(Settings.Default.Language) ? Settings.Default.Language : "en";
-            // Mono saves a setting still at its default as an empty value, which would leave no
-            // language checked in the menu after a restart.
-            Settings.Default.Language = code;
             CultureInfo culture = new CultureInfo(code);
             Thread.CurrentThread.CurrentUICulture = culture;
             CultureInfo.DefaultThreadCurrentUICulture = culture;
