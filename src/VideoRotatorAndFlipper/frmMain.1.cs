@@ -307,28 +307,104 @@ namespace VideoRotatorAndFlipper
             }
         }
 
+        /// <summary>
+        /// Empties the queue and goes back to the no-file state of start-up.
+        /// </summary>
         private void ClearClicked(object sender, EventArgs e)
         {
+            MPlayerHelperOrig.btnStop_Click(null, null);
+            MPlayerHelperConv.btnStop_Click(null, null);
+            batchTable.Rows.Clear();
+            currentItemIndex = 0;
+            Filepath = string.Empty;
+            TimeWasSet = false;
+            originalPreview.Image = null;
+            convertedPreview.Image = null;
+            filePathLabel.Text = "";
+            timeInfoLabel.Text = "";
+            foreach (Control c in Controls)
+                c.Visible = c == rotateToolStrip || c == flipToolStrip;
+            foreach (ToolStripItem t in mainToolStrip.Items)
+                t.Enabled = t == tsbBatchRotate;
+            Invalidate();
         }
 
         private void PlayOriginalClicked(object sender, EventArgs e)
         {
+            TogglePlayer(MPlayerHelperOrig, tsbPlayOriginal, "Stop original file");
         }
 
         private void PlayConvertedClicked(object sender, EventArgs e)
         {
+            TogglePlayer(MPlayerHelperConv, tsbPlayConverted, "Stop converted file");
         }
 
+        /// <summary>
+        /// Starts a stopped player in its preview box; a playing or paused one is stopped, which
+        /// also resets its toolbar button.
+        /// </summary>
+        private void TogglePlayer(MPlayerHelper helper, ToolStripButton button, string stopText)
+        {
+            if (helper.PlayerState == MPlayerHelper.PlayerStateEnum.Stopped)
+            {
+                helper.btnPlay_Click(null, null);
+                button.Tag = "PLAYING";
+                button.Image = AppHelpers.Icons.stop;
+                button.Text = Translator.TranslateIt(stopText);
+            }
+            else
+            {
+                helper.btnStop_Click(null, null);
+            }
+        }
+
+        /// <summary>
+        /// The cut: frmVideoTime sets the start and end that Convert and the players use, and
+        /// the current queue row keeps them.
+        /// </summary>
         private void AddFilesClicked(object sender, EventArgs e)
         {
+            if (Filepath == string.Empty) return;
+            frmVideoTime frm = new frmVideoTime(Filepath, StartTime, EndTime, DurationMsecs);
+            if (frm.ShowDialog(this) != DialogResult.OK) return;
+            StartTime = frm.tbStartTime.Value;
+            EndTime = frm.tbEndTime.Value;
+            TimeWasSet = true;
+            batchTable.Rows[currentItemIndex][(int)DataTableFld.StartTime] = StartTime;
+            batchTable.Rows[currentItemIndex][(int)DataTableFld.EndTime] = EndTime;
+            timeInfoLabel.Text = Translator.GetString("MainForm_StatusBarAudioLabel") + "     " + TimeUpDownControl.MsecsToString(StartTime) + " - " +
+                Translator.GetString("MainForm_StatusBarVideoLabel") + "     " + TimeUpDownControl.MsecsToString(EndTime) + " - " +
+                Translator.GetString("MainForm_StatusBarDurationLabel") + "     " + TimeUpDownControl.MsecsToString(EndTime - StartTime);
         }
 
         private void PreviousClicked(object sender, EventArgs e)
         {
+            if (currentItemIndex > 0) ShowQueueItem(currentItemIndex - 1);
         }
 
         private void NextClicked(object sender, EventArgs e)
         {
+            if (currentItemIndex < batchTable.Rows.Count - 1) ShowQueueItem(currentItemIndex + 1);
+        }
+
+        /// <summary>
+        /// Loads a queued video again with its own modes and times. OpenVideoFile queues every
+        /// file it opens, so the row it adds for this one is taken off again.
+        /// </summary>
+        private void ShowQueueItem(int index)
+        {
+            DataRow row = batchTable.Rows[index];
+            CurrentRotationMode = (RotationMode)row[(int)DataTableFld.RotationMode];
+            CurrentFlipMode = (FlipMode)row[(int)DataTableFld.FlipMode];
+            currentItemIndex = index;
+            OpenVideoFile(row[(int)DataTableFld.FileName].ToString());
+            batchTable.Rows.RemoveAt(batchTable.Rows.Count - 1);
+            currentItemIndex = index;
+            StartTime = (int)row[(int)DataTableFld.StartTime];
+            EndTime = (int)row[(int)DataTableFld.EndTime];
+            TimeWasSet = !(StartTime == 0 && EndTime == DurationMsecs);
+            tsbPrevious.Enabled = batchTable.Rows.Count > 1;
+            tsbNext.Enabled = batchTable.Rows.Count > 1;
         }
 
         private void ExitClicked(object sender, EventArgs e)
@@ -338,10 +414,12 @@ namespace VideoRotatorAndFlipper
 
         private void HelpContentsClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink + "help/");
         }
 
         private void CheckUpdatesClicked(object sender, EventArgs e)
         {
+            UpdateHelper.CheckNow(true);
         }
 
         private void CopyExifClicked(object sender, EventArgs e)
@@ -359,44 +437,91 @@ namespace VideoRotatorAndFlipper
             Settings.Default.KeepLastModDate = forumMenuItem.Checked;
         }
 
+        /// <summary>
+        /// Prevent Sleep: the item has no CheckOnClick, so the click turns it over here and asks
+        /// the system to stay awake, or lets it sleep again.
+        /// </summary>
         private void DownloadClicked(object sender, EventArgs e)
         {
+            downloadMenuItem.Checked = !downloadMenuItem.Checked;
+            Settings.Default.PreventSleep = downloadMenuItem.Checked;
+            if (downloadMenuItem.Checked)
+                SleepPreventer.PreventSleep();
+            else
+                SleepPreventer.AllowSleep();
         }
 
         private void OpenDonateClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink + "donate/");
         }
 
         private void OpenWebsiteClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink);
         }
 
         private void ShowAboutDialog(object sender, EventArgs e)
         {
+            using (frmAbout about = new frmAbout())
+            {
+                about.ShowDialog(this);
+            }
         }
 
         private void SendFeedbackClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.ProductLink + "feedback/");
         }
 
         private void OpenForumClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.SiteLink + "forum/");
         }
 
         private void OpenSupportClicked(object sender, EventArgs e)
         {
+            Process.Start(LinkResources.SiteLink + "support/");
         }
 
         private void OpenPurchaseClicked(object sender, EventArgs e)
         {
+            using (frmPurchase purchase = new frmPurchase())
+            {
+                purchase.ShowDialog(this);
+            }
+            // "I have a licence key" in the dialog offers the Register menu's licence item.
+            batchStopMenuItem.Visible = frmPurchase.RenMove;
         }
 
-        private void tsm64BitToolStripMenuItem_Click(object sender, EventArgs e)
+        /// <summary>
+        /// The FFMPEG choice. Start-up calls these with no sender for the saved choice, and for
+        /// the automatic one (0) with the platform's pick; only a pick made in the Options dialog
+        /// (its button as sender) is saved, so a saved automatic choice stays automatic.
+        /// </summary>
+        internal void tsm64BitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (sender != null)
+                Settings.Default.FFMPEG64Bit = 1;
         }
 
-        private void tsm32BitToolStripMenuItem_Click(object sender, EventArgs e)
+        internal void tsm32BitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (sender != null)
+                Settings.Default.FFMPEG64Bit = 2;
+        }
+
+        /// <summary>
+        /// The check items of the Options menu (and Check for Updates Weekly), which the Options
+        /// dialog shows and turns over through their own clicks.
+        /// </summary>
+        internal ToolStripMenuItem[] OptionMenuItems
+        {
+            get
+            {
+                return new ToolStripMenuItem[] { menuCopyExif, menuKeepCreationDate, forumMenuItem, donateHelpMenuItem,
+                    helpAboutMenuItem, downloadMenuItem, menuCheckWeekly };
+            }
         }
 
         private void OnDragEnter(object sender, DragEventArgs e)
@@ -435,12 +560,55 @@ namespace VideoRotatorAndFlipper
             psFFMpeg.WaitForExit();
         }
 
+        /// <summary>
+        /// An encoder that ends with an error (and was not stopped) leaves its last line as the
+        /// job's error.
+        /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                errstr += e.Error.Message + "\r\n";
+            else if (!ConversionStopped && psFFMpeg.ExitCode != 0)
+                errstr += lastOutputLine + "\r\n";
         }
 
+        /// <summary>
+        /// CompletedSecs counts tenths of a second of output; the bars count milliseconds, the
+        /// total bar on top of the jobs before this one.
+        /// </summary>
         private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            frmProgress frm = frmProgress.Instance;
+            if (frm == null) return;
+            int msecs = (int)e.UserState * 100;
+            frm.progressBar1.Value = Math.Min(frm.progressBar1.Maximum, msecs);
+            if (frm.pbarTotal.Visible)
+                frm.pbarTotal.Value = Math.Min(frm.pbarTotal.Maximum, frm.PreviousTotalProgress + frm.progressBar1.Value);
+            progressStatusLabel.Text = TimeUpDownControl.MsecsToString(frm.progressBar1.Value);
+        }
+
+        internal bool IsConverting
+        {
+            get { return ConversionStarted || ConversionPaused; }
+        }
+
+        /// <summary>
+        /// The progress window's Stop: ends the encoder (resumed first if it was paused) and
+        /// lets the convert loops return without going on.
+        /// </summary>
+        internal void StopConversion()
+        {
+            ConversionStopped = true;
+            if (psFFMpeg == null) return;
+            try
+            {
+                if (ConversionPaused) ProcessControl.ResumeProcess(psFFMpeg.Id);
+                ConversionPaused = false;
+                if (!psFFMpeg.HasExited) psFFMpeg.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
     }
 }

@@ -1,10 +1,11 @@
 /* Stand-in for the URL hand-off that Windows' shell gives Process.Start("scheme://..."):
  * Mono 6.8 never reaches its xdg-open fallback (it stops after trying to run the URL as a
  * program). Loaded with LD_PRELOAD, this makes that first try succeed: a path holding
- * "scheme://" looks like an executable file, and executing it runs xdg-open (or $URL_OPENER)
- * from PATH with the URL as its only argument. A document (a readable regular file with no
- * execute bit), which the shell opens with its program on Windows and Mono 6.8 refuses with
- * "Access denied", is handed on the same way. */
+ * "scheme://", or whose last part starts with "mailto:" (Mono looks for it on PATH), looks like
+ * an executable file, and executing it runs xdg-open (or $URL_OPENER) from PATH with the URL
+ * as its only argument. A mailto: address with a "/" in it is not recognised. A document (a
+ * readable regular file with no execute bit), which the shell opens with its program on Windows
+ * and Mono 6.8 refuses with "Access denied", is handed on the same way. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <string.h>
@@ -16,6 +17,9 @@
 
 static const char *url_in(const char *path) {
     if (!path) return NULL;
+    const char *base = strrchr(path, '/');
+    base = base ? base + 1 : path;
+    if (strncmp(base, "mailto:", 7) == 0) return base;
     const char *p = strstr(path, "://");
     if (!p || p == path) return NULL;
     const char *s = p;

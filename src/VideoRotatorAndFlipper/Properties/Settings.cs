@@ -13,7 +13,23 @@ namespace VideoRotatorAndFlipper.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting still at its default (or never read) as an empty value, which a
+        /// string setting (ProductServer, Language) reads back as ""; setting each to its own
+        /// value makes it written as it is.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
+        // Kept as binary: the list's CR LF separators would not survive a plain XML value.
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.SettingsSerializeAs(global::System.Configuration.SettingsSerializeAs.Binary)]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string OpenRecent
         {
@@ -83,6 +99,25 @@ namespace VideoRotatorAndFlipper.Properties
         {
             get { return ((string)(this["Price"])); }
             set { this["Price"] = value; }
+        }
+
+        /// <summary>
+        /// The product's server, asked for the latest version (and price) and for licence keys.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8750/")]
+        public string ProductServer
+        {
+            get { return ((string)(this["ProductServer"])); }
+            set { this["ProductServer"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0001-01-01")]
+        public global::System.DateTime LastUpdateCheck
+        {
+            get { return ((global::System.DateTime)(this["LastUpdateCheck"])); }
+            set { this["LastUpdateCheck"] = value; }
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
@@ -175,6 +210,22 @@ namespace VideoRotatorAndFlipper.Properties
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string OutputFolder
+        {
+            get { return ((string)(this["OutputFolder"])); }
+            set { this["OutputFolder"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string OFFormatName
+        {
+            get { return ((string)(this["OFFormatName"])); }
+            set { this["OFFormatName"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string OFAdditionalParameters
         {
             get { return ((string)(this["OFAdditionalParameters"])); }
@@ -182,7 +233,7 @@ namespace VideoRotatorAndFlipper.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute(" -pass 1 -an -f null -")]
         public string OF1stPassParameters
         {
             get { return ((string)(this["OF1stPassParameters"])); }
@@ -190,7 +241,7 @@ namespace VideoRotatorAndFlipper.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute(" -pass 2")]
         public string OF2ndPassParameters
         {
             get { return ((string)(this["OF2ndPassParameters"])); }
