@@ -199,8 +199,7 @@ namespace VideoRotatorAndFlipper.Tests
             Batch.WriteXlsx(list, new object[] { "batch-a.mp4", "1", "2" }, new object[] { "batch-b.mp4", "3", "1" });
             Exception failure = null;
             int rowsShown = -1;
-            AppInfo.Args = new[] { clipA };
-            frmMain main = TestApp.ShowMain();
+            frmMain main = OpenVideoTests.StartWith(clipA);
             try
             {
                 Batch.When<frmOutputFormat>(f => f.DialogResult = DialogResult.OK);
@@ -266,7 +265,7 @@ namespace VideoRotatorAndFlipper.Tests
                     }
                     Batch.MenuItem(form, 15692, 15735).PerformClick();
                 });
-                main.Controls.OfType<ToolStrip>().Select(t => t.Items[StringLookup.GetString(24319)]).Single(b => b != null).PerformClick();
+                OpenVideoTests.Field<ToolStripButton>(main, "tsbBatchRotate").PerformClick();
             }
             finally
             {
@@ -276,6 +275,57 @@ namespace VideoRotatorAndFlipper.Tests
             }
             if (failure != null) throw new Exception("in the batch window", failure);
             Assert.Equal(2, rowsShown);
+        }
+
+        /// <summary>
+        /// Start converts each row as it says, one job after another, with a total bar long
+        /// enough for all of them, and lists them in the result window.
+        /// </summary>
+        [Fact]
+        public void StartConvertsEachRowTurnedAndFlippedAsItSays()
+        {
+            string left = TestApp.MakeClip("batch-start0.mp4", 1);
+            string flipped = TestApp.MakeClip("batch-start1.mp4", 1);
+            foreach (string clip in new[] { left, flipped }) File.Delete(clip.Replace(".mp4", "_rotated.mp4"));
+            List<string> succeeded = new List<string>();
+            int failed = -1, totalMaximum = -1;
+            frmMain main = ConvertTests.OpenForConvert(left);
+            OpenVideoTests.Field<ToolStripMenuItem>(main, "helpAboutMenuItem").Checked = true;
+            try
+            {
+                Batch.When<frmOutputFormat>(f => ConvertTests.ChooseFormat(f, 1));
+                Batch.When<frmBatchRotate>(form =>
+                {
+                    Batch.AddRow(form, left)["Rotation"] = 1;
+                    Batch.AddRow(form, flipped)["Flip"] = 0;
+                    Batch.When<frmProgress>(f => totalMaximum = f.pbarTotal.Maximum);
+                    Batch.When<frmBatchResult>(f =>
+                    {
+                        succeeded.AddRange(f.tvSuccess.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                        failed = f.tvFailed.Nodes.Count;
+                        f.Close();
+                    });
+                    ((ToolStrip)form.Controls[StringTable.Get(15558)]).Items[StringTable.Get(15640)].PerformClick();
+                    Batch.MenuItem(form, 15692, 15735).PerformClick();
+                });
+                OpenVideoTests.Field<ToolStripButton>(main, "tsbBatchRotate").PerformClick();
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+            }
+
+            Assert.Equal(new[] { left.Replace(".mp4", "_rotated.mp4"), flipped.Replace(".mp4", "_rotated.mp4") }, succeeded.ToArray());
+            Assert.Equal(0, failed);
+            Assert.True(totalMaximum >= 2000, totalMaximum.ToString());
+            Bitmap turned = ConvertTests.Frame(left, 0.5);
+            turned.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            Assert.True(ConvertTests.Difference(turned, ConvertTests.Frame(succeeded[0], 0.5)) < 12);
+            // Flipped on a copy: libgdiplus leaves a flip of a bitmap as first made undone.
+            var upsideDown = (Bitmap)ConvertTests.Frame(flipped, 0.5).Clone();
+            upsideDown.RotateFlip(RotateFlipType.RotateNoneFlipY);
+            Assert.True(ConvertTests.Difference(upsideDown, ConvertTests.Frame(succeeded[1], 0.5)) < 12);
         }
 
         [Fact]
