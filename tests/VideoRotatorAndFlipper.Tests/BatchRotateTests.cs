@@ -287,8 +287,8 @@ namespace VideoRotatorAndFlipper.Tests
             string left = TestApp.MakeClip("batch-start0.mp4", 1);
             string flipped = TestApp.MakeClip("batch-start1.mp4", 1);
             foreach (string clip in new[] { left, flipped }) File.Delete(clip.Replace(".mp4", "_rotated.mp4"));
-            List<string> succeeded = new List<string>();
-            int failed = -1, totalMaximum = -1;
+            List<string> succeeded = new List<string>(), failed = new List<string>();
+            int totalMaximum = -1;
             frmMain main = ConvertTests.OpenForConvert(left);
             OpenVideoTests.Field<ToolStripMenuItem>(main, "helpAboutMenuItem").Checked = true;
             try
@@ -302,7 +302,8 @@ namespace VideoRotatorAndFlipper.Tests
                     Batch.When<frmBatchResult>(f =>
                     {
                         succeeded.AddRange(f.tvSuccess.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                        failed = f.tvFailed.Nodes.Count;
+                        foreach (TreeNode n in f.tvFailed.Nodes)
+                            failed.Add(n.Text + ": " + string.Join(" ", n.Nodes.Cast<TreeNode>().Select(c => c.Text)));
                         f.Close();
                     });
                     ((ToolStrip)form.Controls[StringTable.Get(15558)]).Items[StringTable.Get(15640)].PerformClick();
@@ -316,8 +317,8 @@ namespace VideoRotatorAndFlipper.Tests
                 main.Dispose();
             }
 
+            Assert.Empty(failed);
             Assert.Equal(new[] { left.Replace(".mp4", "_rotated.mp4"), flipped.Replace(".mp4", "_rotated.mp4") }, succeeded.ToArray());
-            Assert.Equal(0, failed);
             Assert.True(totalMaximum >= 2000, totalMaximum.ToString());
             Bitmap turned = ConvertTests.Frame(left, 0.5);
             turned.RotateFlip(RotateFlipType.Rotate270FlipNone);
