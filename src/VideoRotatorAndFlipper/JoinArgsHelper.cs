@@ -130,13 +130,16 @@ namespace VideoRotatorAndFlipper
         }
 
         /// <summary>
-        /// The output goes to the folder given for this job (frmMain.ExplicitOutputFilepath),
-        /// else to the output folder chosen in frmOutputFilepath, else beside the video.
+        /// The output is the file given for this job (frmMain.ExplicitOutputFilepath, a batch
+        /// row's own output file), else goes to the output folder chosen in frmOutputFilepath,
+        /// else beside the video.
         /// </summary>
         internal static string GetOutputFilepath(string filepath, string extension)
         {
-            string folder = frmMain.Instance != null ? frmMain.Instance.ExplicitOutputFilepath : "";
-            if (string.IsNullOrEmpty(folder)) folder = Settings.Default.OutputFolder;
+            string explicitFile = frmMain.Instance != null ? frmMain.Instance.ExplicitOutputFilepath : "";
+            if (!string.IsNullOrEmpty(explicitFile))
+                return Path.HasExtension(explicitFile) ? explicitFile : explicitFile + extension;
+            string folder = Settings.Default.OutputFolder;
             if (string.IsNullOrEmpty(folder)) folder = Path.GetDirectoryName(Path.GetFullPath(filepath));
             return Path.Combine(folder, Path.GetFileNameWithoutExtension(filepath) + "_rotated" + extension);
         }

@@ -240,6 +240,12 @@ namespace VideoRotatorAndFlipper.Tests
             Assert.Equal("/videos/out/args_rotated.mp4", h.GetJoinArgs(clip, new OutputFormatResult(), frmMain.RotationMode.RotNone,
                 frmMain.FlipMode.FlipNone, false, "", "").JoinFile);
             Settings.Default.OutputFolder = "";
+            frmMain form = OpenVideoTests.StartWith(null);
+            form.ExplicitOutputFilepath = "/videos/mine/turned.mkv";
+            Assert.Equal("/videos/mine/turned.mkv", h.GetJoinArgs(clip, new OutputFormatResult(), frmMain.RotationMode.RotNone,
+                frmMain.FlipMode.FlipNone, false, "", "").JoinFile);
+            form.Close();
+            form.Dispose();
 
             string text = Path.Combine(TestApp.Home, "not-a-video.txt");
             File.WriteAllText(text, "hello");

@@ -88,7 +88,7 @@ namespace VideoRotatorAndFlipper.Tests
 
                 form.tsbPlayOriginal.PerformClick();
                 Assert.Equal(MPlayerHelper.PlayerStateEnum.Stopped, player.PlayerState);
-                Assert.Contains("\nstop", WaitForLog("\nstop"));
+                Assert.True(player.psMPlayer.WaitForExit(3000));
             }
             finally
             {
