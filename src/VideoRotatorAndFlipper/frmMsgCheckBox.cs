@@ -16,12 +16,6 @@ namespace VideoRotatorAndFlipper
 
         public frmMsgCheckBox(MsgModeEnum mode, string message)
         {
-            Text = AppInfo.AppName;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(420, 150);
-
             lblMessage.Text = message;
             lblMessage.SetBounds(12, 12, 396, 70);
             chkDoNotShowAgain.Text = Translator.GetString("Do not show this message again");
@@ -30,9 +24,7 @@ namespace VideoRotatorAndFlipper
             btnOK.DialogResult = DialogResult.OK;
             btnOK.SetBounds(333, 114, 75, 26);
 
-            Controls.Add(lblMessage);
-            Controls.Add(chkDoNotShowAgain);
-            Controls.Add(btnOK);
+            SetupDialog(AppInfo.AppName, 420, 150, lblMessage, chkDoNotShowAgain, btnOK);
             AcceptButton = btnOK;
         }
     }

@@ -22,11 +22,7 @@ namespace VideoRotatorAndFlipper
 
         public frmOptions()
         {
-            Text = Translator.GetString("Options");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            SetupDialog(Translator.GetString("Options"), 0, 0);
 
             GroupBox gbFFMpeg = new GroupBox();
             gbFFMpeg.Text = "FFMPEG";

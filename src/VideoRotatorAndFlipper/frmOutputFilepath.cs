@@ -17,12 +17,6 @@ namespace VideoRotatorAndFlipper
 
         public frmOutputFilepath()
         {
-            Text = Translator.GetString("Output Folder");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(460, 130);
-
             rdSameFolder.Text = Translator.GetString("Same folder as the video");
             rdSameFolder.SetBounds(12, 12, 300, 22);
             rdFolder.Text = Translator.GetString("This folder:");
@@ -40,7 +34,7 @@ namespace VideoRotatorAndFlipper
             btnCancel.Text = Translator.GetString("Cancel");
             btnCancel.DialogResult = DialogResult.Cancel;
             btnCancel.SetBounds(373, 96, 75, 26);
-            Controls.AddRange(new Control[] { rdSameFolder, rdFolder, txtFolder, btnBrowse, btnOK, btnCancel });
+            SetupDialog(Translator.GetString("Output Folder"), 460, 130, rdSameFolder, rdFolder, txtFolder, btnBrowse, btnOK, btnCancel);
             AcceptButton = btnOK;
             CancelButton = btnCancel;
 

@@ -139,11 +139,7 @@ namespace VideoRotatorAndFlipper
 
         private void InitializeComponent()
         {
-            Text = Translator.GetString("Output Format");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(620, 400);
+            SetupDialog(Translator.GetString("Output Format"), 620, 400);
 
             Label lblFormats = new Label();
             lblFormats.Text = Translator.GetString("Output Format");

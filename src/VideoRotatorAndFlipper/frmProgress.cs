@@ -29,14 +29,6 @@ namespace VideoRotatorAndFlipper
         public frmProgress()
         {
             Instance = this;
-            Text = Translator.GetString("Converting");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(440, 150);
-
             lblOutputFile.SetBounds(12, 12, 300, 18);
             lblTime.SetBounds(320, 12, 108, 18);
             lblTime.TextAlign = ContentAlignment.TopRight;
@@ -61,7 +53,7 @@ namespace VideoRotatorAndFlipper
             timTime.Interval = 1000;
             timTime.Tick += timTime_Tick;
 
-            Controls.AddRange(new Control[] { lblOutputFile, lblTime, progressBar1, lblJoinNumber, pbarTotal, btnPause, btnStop });
+            SetupDialog(Translator.GetString("Converting"), 440, 150, lblOutputFile, lblTime, progressBar1, lblJoinNumber, pbarTotal, btnPause, btnStop);
         }
 
         public frmProgress(bool isBatch) : this()
