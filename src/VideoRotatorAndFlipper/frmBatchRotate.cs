@@ -365,7 +365,7 @@ namespace VideoRotatorAndFlipper
 
                 //check output path
                 string outputPath = "";
-                if(gridviewEntries.Rows[n].Cells["colOutputPath"].Value != null)
+                if(gridviewEntries.Rows[n].Cells["colOutputPath"].Value is string)
                 {
                     outputPath = (string)gridviewEntries.Rows[n].Cells["colOutputPath"].Value;
                 }

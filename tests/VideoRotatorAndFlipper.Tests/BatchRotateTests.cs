@@ -383,6 +383,7 @@ namespace VideoRotatorAndFlipper.Tests
                 Assert.Equal(1, x["Rotation"]);
                 Assert.Equal(0, x["Flip"]);
                 Assert.Equal(Path.Combine(folder, "out", "x.mp4"), x["OuputFilepath"]);
+                Assert.Equal(x["OuputFilepath"], Batch.Grid(form).Rows[0].Cells["colOutputPath"].Value);
                 Assert.Equal("00:00:01.000", x["StartTime"]);
                 Assert.Equal("00:00:02.500", x["EndTime"]);
                 Assert.Same(form.DefaultOutputFormatResult, x["OutputFormat"]);
