@@ -10,7 +10,7 @@ namespace VideoRotatorAndFlipper
         public static string sConst037 = "Video";
         public static string sConst038 = "VideoThumbnail";
         public static string sConst039 = "Rotation";
-        public static string sConst040 = "Flip";
+        public static string sConst040 = "flip";
         public static string sConst041 = "Output";
         public static string sConst042 = "CommandLineParams";
         public static string sConst389 = "StartTime";
@@ -27,7 +27,6 @@ namespace VideoRotatorAndFlipper
         public static string sConst199 = "rotate=1";
         public static string sConst200 = ",";
         public static string sConst201 = "mirror";
-        public static string sConst202 = "flip";
 
         // ffmpeg: rotate 180, left and right, then the flip pieces
         public static string sConst218 = " -vf {0}";

@@ -432,7 +432,7 @@ namespace VideoRotatorAndFlipper
                     MPlayerHelperConv.ExtraArgs += StringConstants.sConst200;
                     VideoRotatorAndFlipper.FFMpegConverter.ExtraArgs += StringConstants.sConst200;
                 }
-                MPlayerHelperConv.ExtraArgs += StringConstants.sConst202;
+                MPlayerHelperConv.ExtraArgs += StringConstants.sConst040;
                 VideoRotatorAndFlipper.FFMpegConverter.ExtraArgs += StringConstants.sConst224;
             }
 
