@@ -17,6 +17,10 @@ namespace VideoRotatorAndFlipper.Tests
                 Assert.True(form.Controls[StringLookup.GetString(23715)].Visible);
                 Assert.True(form.Controls[StringLookup.GetString(23597)].Visible);
                 Assert.False(form.Controls[StringLookup.GetString(15296)].Visible);
+                // The prompt offers only what the empty window has: no menu or toolbar, a drop.
+                Assert.False(OpenVideoTests.Field<Control>(form, "menuMain").Visible || OpenVideoTests.Field<Control>(form, "mainToolStrip").Visible);
+                Assert.True(form.AllowDrop);
+                Assert.Equal("Drop a video here to load it", Resources.frmmain_loadavideo);
                 form.SetBounds(40, 50, 820, 610);
                 TestApp.Pump();
             }
