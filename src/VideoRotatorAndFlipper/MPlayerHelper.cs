@@ -257,8 +257,8 @@ namespace VideoRotatorAndFlipper
 
         public void btnMute_Click(object sender, EventArgs e)
         {
-            // Without an argument, mplayer toggles mute.
-            SendCommand("mute");
+            // Without an argument, mplayer toggles mute; "pausing_keep" keeps a paused player paused.
+            SendCommand((PlayerState == PlayerStateEnum.Paused ? "pausing_keep " : "") + "mute");
         }
 
         public void btnStop_Click(object sender, EventArgs e)
@@ -312,7 +312,7 @@ namespace VideoRotatorAndFlipper
 
         public void msVolume_ValueChanged(object sender, EventArgs e)
         {
-            bool success = SendCommand("volume " + msVolume.Value.ToString());
+            bool success = SendCommand((PlayerState == PlayerStateEnum.Paused ? "pausing_keep " : "") + "volume " + msVolume.Value.ToString());
         }
 
         public void msPosition_MouseDown(object sender, MouseEventArgs e)

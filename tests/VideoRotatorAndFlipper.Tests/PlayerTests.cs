@@ -81,7 +81,9 @@ namespace VideoRotatorAndFlipper.Tests
                 Assert.Equal(0, player.msPosition.Value);
                 Click(player.btnMute);
                 Assert.True(player.btnMute.Checked);
-                text = WaitForLog("\nmute");
+                player.msVolume.Value = 50;
+                text = WaitForLog("pausing_keep volume 50");
+                Assert.Contains("pausing_keep mute\n", text);
                 Assert.Contains("\npause\n", text);
                 Assert.Contains("pausing_keep seek 2.0 2", text);
                 Assert.Contains("pausing_keep seek -10 0", text);
