@@ -343,18 +343,26 @@ namespace VideoRotatorAndFlipper
         {
             if (e.KeyChar == '\r')
             {
-                int total = TimeUpDownControl.StringToMsecs(tudcTotal.Text);
-                int start = TimeUpDownControl.StringToMsecs(tudcStart.Text);
-                int end = total + start;
-                if (end > DurationMsecs)
+                try
                 {
-                    end = DurationMsecs;
-                    total = DurationMsecs - start;
-                    tudcTotal.Text = TimeUpDownControl.MsecsToString(total);
+                    int total = TimeUpDownControl.StringToMsecs(tudcTotal.Text);
+                    int start = TimeUpDownControl.StringToMsecs(tudcStart.Text);
+                    int end = total + start;
+                    if (end > DurationMsecs)
+                    {
+                        end = DurationMsecs;
+                        total = DurationMsecs - start;
+                        tudcTotal.Text = TimeUpDownControl.MsecsToString(total);
+                    }
+                    tudcEnd.Text = TimeUpDownControl.MsecsToString(end);
+                    tbEndTime.Value = end;
+                    updateTotalLen(tbEndTime.Value);
                 }
-                tudcEnd.Text = TimeUpDownControl.MsecsToString(end);
-                tbEndTime.Value = end;
-                updateTotalLen(tbEndTime.Value);
+                catch (Exception ex)
+                {
+                    AppInfo.ShowError(SR.Message17, ex);
+                    e.Handled = true;
+                }
             }
         }
 
@@ -381,7 +389,9 @@ namespace VideoRotatorAndFlipper
                 lblEnd.Text = Translator.Translate(SR.LengthTimesMatchingFiles) +
                     ":" + TimeUpDownControl.MsecsToString(msecs);
                 ThumbnailBuilder form = new ThumbnailBuilder(msecs, filepath, pbWaveform.Width, pbWaveform.Height);
+                Image oldImage = pbWaveform.Image;
                 pbWaveform.Image = form.Bitmap;
+                if (oldImage != null) oldImage.Dispose();
             }
         }
 

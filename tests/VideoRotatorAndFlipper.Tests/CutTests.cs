@@ -76,10 +76,13 @@ namespace VideoRotatorAndFlipper.Tests
                 OpenVideoTests.Call(dialog, "tudcTotal_KeyPress", null, new KeyPressEventArgs('\r'));
                 Assert.Equal(4000, dialog.tbEndTime.Value);
                 Assert.Equal("00:00:02.000", total.Text);
+                total.Text = "two seconds";
+                OpenVideoTests.Call(dialog, "tudcTotal_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Single(messages.Skip(2));
 
                 dialog.tbEndTime.Value = 2000;
                 OpenVideoTests.Field<Button>(dialog, "btnCancel").PerformClick();
-                Assert.Equal(3, messages.Count);
+                Assert.Equal(4, messages.Count);
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
             }
             finally
