@@ -310,8 +310,9 @@ namespace VideoRotatorAndFlipper
                     }
                     // For normalization, the encoded output is renamed to NormalizeFile. The first
                     // run reads that file, and its output is used to build the second run's
-                    // arguments, which write JoinFile again.
-                    if (args.NormalizeArgs1 != string.Empty)
+                    // arguments, which write JoinFile again. An encode that wrote no output is
+                    // left to the failure message.
+                    if (args.NormalizeArgs1 != string.Empty && File.Exists(args.JoinFile))
                     {
                         File.Move(args.JoinFile, args.NormalizeFile);
                         CreateFFMpegProcess();

@@ -209,6 +209,35 @@ namespace VideoRotatorAndFlipper.Tests
         }
 
         [Fact]
+        public void AFailedEncodeBeforeTheNormalizeStepGivesTheFailure()
+        {
+            frmMain form = OpenForConvert(TestApp.MakeClip("failed.mp4", 1));
+            Settings.Default.OFAudioNormalize = true;
+            Settings.Default.OFAdditionalParameters = "-no-such-option";
+            List<string> messages = new List<string>();
+            Timer answer = Answer(f =>
+            {
+                ChooseFormat(f, 0);
+                if (f is frmOutputFormat || f is frmProgress) return;
+                messages.Add(f.GetType().Name);
+                f.Close();
+            });
+            try
+            {
+                OpenVideoTests.Field<ToolStripButton>(form, "tsbConvert").PerformClick();
+            }
+            finally
+            {
+                answer.Dispose();
+                Settings.Default.OFAudioNormalize = false;
+                Settings.Default.OFAdditionalParameters = "";
+                form.Close();
+                form.Dispose();
+            }
+            Assert.Equal(new[] { "frmError" }, messages);
+        }
+
+        [Fact]
         public void ArgumentsFollowTheModesCutTimesAndOutputFolder()
         {
             string clip = TestApp.MakeClip("args.mp4");
