@@ -160,10 +160,10 @@ namespace VideoRotatorAndFlipper
                             frmp.lblOutputFile.Text = System.IO.Path.GetFileName(j.JoinFile);
                             if (Properties.Settings.Default.OFTwoPass)
                             {
-                                // Every encoder run checks for a stop first; return still runs the
-                                // finally block for this job and then the outer finally.
+                                // Every encoder run checks for a stop first; break still runs the
+                                // finally block for this job, then the close below.
                                 if (ConversionStopped)
-                                    return;
+                                    break;
 
                                 CreateFFMpegProcess();
                                 // The first pass only gathers statistics: its video goes to the
@@ -181,7 +181,7 @@ namespace VideoRotatorAndFlipper
                                 }
 
                                 if (ConversionStopped)
-                                    return;
+                                    break;
 
                                 CreateFFMpegProcess();
                                 psFFMpeg.StartInfo.Arguments = j.Args + " -pass 2 " + Properties.Settings.Default.OF2ndPassParameters + " \"" + j.JoinFile + "\"";
@@ -194,7 +194,7 @@ namespace VideoRotatorAndFlipper
                             else
                             {
                                 if (ConversionStopped)
-                                    return;
+                                    break;
 
                                 CreateFFMpegProcess();
                                 psFFMpeg.StartInfo.Arguments = j.Args + " \"" + j.JoinFile + "\"";
@@ -208,7 +208,7 @@ namespace VideoRotatorAndFlipper
                             if (j.NormalizeArgs1 != string.Empty)
                             {
                                 if (ConversionStopped)
-                                    return;
+                                    break;
                                 // The encoded file is moved to NormalizeFile so the analysis pass
                                 // can read it; the second pass writes the corrected result back to
                                 // JoinFile.
@@ -228,7 +228,7 @@ namespace VideoRotatorAndFlipper
                                 {
 
                                     if (ConversionStopped)
-                                        return;
+                                        break;
 
                                     CreateFFMpegProcess();
 
@@ -242,7 +242,7 @@ namespace VideoRotatorAndFlipper
                                 else
                                 {
                                     if (ConversionStopped)
-                                        return;
+                                        break;
 
                                     // No correction arguments came back, so the unchanged file
                                     // goes back to JoinFile; clearing NormalizeFile keeps the
@@ -255,7 +255,7 @@ namespace VideoRotatorAndFlipper
                             if (j.JoinFileWithNoFilter != string.Empty)
                             {
                                 if (ConversionStopped)
-                                    return;
+                                    break;
                                 // Same pattern: the filtered output is moved aside, the next pass
                                 // writes the final JoinFile, and the moved copy is deleted in the
                                 // finally block.
@@ -450,16 +450,19 @@ namespace VideoRotatorAndFlipper
             }
             finally
             {
-                // This runs on every exit, including the pause and resume branches and the early
-                // returns after a stop.
-                if (frmBatchRotate.Instance != null && frmBatchRotate.Instance.Visible)
+                // This runs on every exit, including the pause and resume branches, which leave
+                // the controls as they are while the batch still runs or is paused.
+                if (!IsConverting)
                 {
-                    frmBatchRotate.Instance.Enabled = true;
+                    if (frmBatchRotate.Instance != null && frmBatchRotate.Instance.Visible)
+                    {
+                        frmBatchRotate.Instance.Enabled = true;
+                    }
+                    else
+                    {
+                        SetControlsEnabled(true);
+                    }
                 }
-                else
-                {
-                    SetControlsEnabled(true);
-                }                
             }
         }
         

@@ -73,5 +73,41 @@ namespace VideoRotatorAndFlipper.Tests
             left.RotateFlip(RotateFlipType.Rotate270FlipNone);
             Assert.True(ConvertTests.Difference(left, ConvertTests.Frame(clips[1].Replace(".mp4", "_rotated.mp4"), 0.5)) < 12);
         }
+
+        [Fact]
+        public void PauseKeepsTheQueueLockedAndStopEndsIt()
+        {
+            frmMain form = ConvertTests.OpenForConvert(TestApp.MakeClip("long.mp4", 40, 1280, 720));
+            OpenVideoTests.Drop(form, TestApp.MakeClip("queue-next.mp4", 1));
+            bool paused = false, enabledWhilePaused = true, convertingAfter = true;
+            Timer answer = ConvertTests.Answer(f =>
+            {
+                ConvertTests.ChooseFormat(f, 1);
+                frmProgress progress = f as frmProgress;
+                if (progress == null || progress.progressBar1.Value == 0) return;
+                if (paused)
+                {
+                    progress.Controls.OfType<Button>().First(b => b != progress.btnPause).PerformClick();
+                    return;
+                }
+                paused = true;
+                progress.btnPause.PerformClick();
+                enabledWhilePaused = form.Controls.Cast<Control>().Any(c => c.Enabled);
+            });
+            try
+            {
+                OpenVideoTests.Field<ToolStripButton>(form, "tsbConvert").PerformClick();
+                convertingAfter = form.IsConverting;
+            }
+            finally
+            {
+                answer.Dispose();
+                form.Close();
+                form.Dispose();
+            }
+            Assert.False(enabledWhilePaused);
+            Assert.False(convertingAfter);
+            Assert.Null(frmProgress.Instance);
+        }
     }
 }
