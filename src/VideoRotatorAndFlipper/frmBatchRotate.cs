@@ -253,7 +253,8 @@ namespace VideoRotatorAndFlipper
                 for (int n = 0; n < gridviewEntries.SelectedRows.Count; n++)
                 {
                     var drv = (DataRowView) gridviewEntries.SelectedRows[n].DataBoundItem;
-                    selectedRowsDataViews.Add(drv.Row);
+                    // The new-row placeholder has no bound item.
+                    if (drv != null) selectedRowsDataViews.Add(drv.Row);
                 }
 
                 for (int i = 0; i < selectedRowsDataViews.Count; i++)
@@ -351,12 +352,9 @@ namespace VideoRotatorAndFlipper
                 if (startTimeStr == endTimeStr && (startTimeStr == "00:00:00.000" || startTimeStr == string.Empty)) cut = false;
 
                 var ffinfo = new FFMPEGInfo(file);
-                // A duration of zero is taken as a file that could not be read.
-                if(ffinfo.DurationMsecs != 0)
-                {
-                    durationMsecsTotal += ffinfo.DurationMsecs;
-                } 
-                else
+                // A duration of zero is taken as a file that could not be read. The total counts
+                // each job's own duration, added below.
+                if(ffinfo.DurationMsecs == 0)
                 {
                     AppInfo.ShowError(Translator.Translate(StringTable.Get(14523)) + ": " + file);
                     gridviewEntries.CurrentCell = gridviewEntries.Rows[n].Cells["colFilepath"];
@@ -1251,6 +1249,7 @@ namespace VideoRotatorAndFlipper
 
                 // Committing on every index change makes CellValueChanged fire before the cell is
                 // left, so the right preview follows the combo at once.
+                comboBox.SelectedIndexChanged -= new EventHandler(ComboBox_SelectedIndexChanged);
                 comboBox.SelectedIndexChanged += new EventHandler(ComboBox_SelectedIndexChanged);
             }
         }
