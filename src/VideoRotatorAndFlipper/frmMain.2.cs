@@ -194,11 +194,13 @@ namespace VideoRotatorAndFlipper
             // The prompt is drawn only while no file is open, when most controls are hidden.
             if (Filepath == string.Empty)
             {
-                System.Drawing.Font font = new System.Drawing.Font(FontFamily.GenericSansSerif, 18);
-                SizeF textSize = e.Graphics.MeasureString(Resources.frmmain_loadavideo, font);
-                // Centres the prompt on the form, for example width 800 and text width 300 give x
-                // = 400 - 150 = 250.
-                e.Graphics.DrawString(Resources.frmmain_loadavideo, font, Brushes.Black, new PointF((this.Width / 2) - (int)(textSize.Width / 2), (this.Height / 2) - (textSize.Height / 2)));
+                using (System.Drawing.Font font = new System.Drawing.Font(FontFamily.GenericSansSerif, 18))
+                {
+                    SizeF textSize = e.Graphics.MeasureString(Resources.frmmain_loadavideo, font);
+                    // Centres the prompt on the form, for example width 800 and text width 300
+                    // give x = 400 - 150 = 250.
+                    e.Graphics.DrawString(Resources.frmmain_loadavideo, font, Brushes.Black, new PointF((this.Width / 2) - (int)(textSize.Width / 2), (this.Height / 2) - (textSize.Height / 2)));
+                }
             }
         }
 
@@ -362,7 +364,10 @@ namespace VideoRotatorAndFlipper
                     // vertically.
                     imgThumb.RotateFlip(RotateFlipType.Rotate180FlipX);
                 }
+                Image oldImage = convertedPreview.Image;
                 convertedPreview.Image = imgThumb;
+                // The untransformed thumbnail is shared with the original preview and stays.
+                if (oldImage != null && oldImage != VideoThumbnailImage) oldImage.Dispose();
                 ApplyConversionArgs();
 
                 //Set rotate mode in the table
