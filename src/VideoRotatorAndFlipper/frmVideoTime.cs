@@ -343,26 +343,9 @@ namespace VideoRotatorAndFlipper
         {
             if (e.KeyChar == '\r')
             {
-                try
-                {
-                    int total = TimeUpDownControl.StringToMsecs(tudcTotal.Text);
-                    int start = TimeUpDownControl.StringToMsecs(tudcStart.Text);
-                    int end = total + start;
-                    if (end > DurationMsecs)
-                    {
-                        end = DurationMsecs;
-                        total = DurationMsecs - start;
-                        tudcTotal.Text = TimeUpDownControl.MsecsToString(total);
-                    }
-                    tudcEnd.Text = TimeUpDownControl.MsecsToString(end);
-                    tbEndTime.Value = end;
-                    updateTotalLen(tbEndTime.Value);
-                }
-                catch (Exception ex)
-                {
-                    AppInfo.ShowError(SR.Message17, ex);
-                    e.Handled = true;
-                }
+                CancelEventArgs validating = new CancelEventArgs();
+                tudcTotal_Validating(sender, validating);
+                e.Handled = validating.Cancel;
             }
         }
 
